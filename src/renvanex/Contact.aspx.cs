@@ -1,0 +1,14 @@
+using System;
+using System.Web;
+using System.Web.UI;
+
+namespace renvanex
+{
+    public partial class Contact : Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+    }
+}
