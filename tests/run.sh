@@ -18,10 +18,35 @@ check() {
   if [ $(grep -c "$2" <<<"$page") ${3--gt 0} ]; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAIL: $1: $2"; fi
 }
 get() { page=$(curl -sL -b $tmp/jar -c $tmp/jar $base$1); }
+hidden() { grep -o "id=\"$1\" value=\"[^\"]*" <<<"$page" | cut -d'"' -f4; }
+# press BUTTON=Text [Kodu Adı Stok Fiyat Açıklama]
+press() {
+  page=$(curl -s $base/Default.aspx -F __VIEWSTATE=$(hidden __VIEWSTATE) -F __EVENTVALIDATION=$(hidden __EVENTVALIDATION) -F $1 \
+    -F tbxUrunKodu=${2-} -F tbxUrunAdi=${3-} -F tbxStokMiktari=${4-} -F tbxBirimFiyat=${5-} -F tbxUrunAciklamasi=${6-})
+}
 
 get /
 check form 'type="text"' "= 5"
 check form 'type="submit"' "= 4"
+press btnEkle=Ekle 101 Kalem 5 3 Mavi
+check Ekle "Başarıyla Eklendi"
+press btnEkle=Ekle 102 Silgi 7 2 Beyaz
+press btnListele=Listele
+check Listele "<td>101</td><td>Kalem</td><td>5</td><td>3</td><td>Mavi</td>"
+check Listele "<td>102</td><td>Silgi</td>"
+press btnEkle=Ekle 101 Defter 1 1 Tekrar
+check Ekle "Eklenemedi Hata Çıktı"
+press btnGuncelle=Güncelle 101 Kurşun 9 4 Kırmızı
+check Güncelle "Başarıyla Güncellendi"
+press btnSil=Sil 102
+check Sil "Başarıyla Silindi"
+press btnListele=Listele
+check Listele "<td>101</td><td>Kurşun</td><td>9</td><td>4</td><td>Kırmızı</td>"
+check Listele "<td>102</td>" "= 0"
+press btnSil=Sil 102
+check Sil "Bulunamadı veya Silerken Hata"
+press btnGuncelle=Güncelle 102 Yok 1 1 Yok
+check Güncelle "Bulunamadı veya Güncellemede Hata"
 
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]
