@@ -48,5 +48,20 @@ check Sil "Bulunamadı veya Silerken Hata"
 press btnGuncelle=Güncelle 102 Yok 1 1 Yok
 check Güncelle "Bulunamadı veya Güncellemede Hata"
 
+for path in /Contact /About; do
+  get $path
+  check $path "<h2>${path#/}</h2>"
+  check $path "Desktop view | .*Switch to Mobile"
+  check $path "<form" "= 0"
+done
+switch() { get $(grep -o '/__FriendlyUrls_SwitchView/[^"]*' <<<"$page"); }
+switch
+check Mobile "<h2>About</h2>"
+check Mobile "Mobile view | .*Switch to Desktop"
+check Mobile "<form"
+switch
+check Desktop "Desktop view"
+check Desktop "<form" "= 0"
+
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]

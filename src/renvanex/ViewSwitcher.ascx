@@ -1,0 +1,2 @@
+<%@ Control CodeBehind="ViewSwitcher.ascx.cs" Inherits="renvanex.ViewSwitcher" %>
+<%: CurrentView %> view | <a href="<%: SwitchUrl %>">Switch to <%: AlternateView %></a>
