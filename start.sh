@@ -6,7 +6,7 @@ port=${1:-8080}
 site=$(cd "${2:-$root/src/renvanex}" && pwd)
 dotnet build "$root/src/renvanex/renvanex.csproj" -nologo -v q >&2
 db=$site/App_Data/urunler
-[[ -f $db.db || ! -f $db.sql ]] || sqlite3 $db.db < $db.sql
+[ -f $db.db ] || sqlite3 $db.db < $db.sql
 run=$(mktemp -d)
 cat > $run/nginx.conf <<CONF
 daemon off;

@@ -24,8 +24,7 @@ namespace Microsoft.AspNet.FriendlyUrls
         }
     }
 
-    // /About serves ~/About.aspx, in X.Mobile.Master for X.Master in the mobile view where that exists;
-    // the switch route keeps the view in a cookie.
+    // /About serves ~/About.aspx, in X.Mobile.Master if one exists in the mobile view; the switch route sets the view cookie.
     class FriendlyUrlHandler : PageRouteHandler, IHttpHandler
     {
         public FriendlyUrlHandler() : base("~/{page}.aspx") { }

@@ -1,5 +1,4 @@
-// Stand-in for SQL Server and its Entity Framework provider: SQL Server's manifest, and the
-// product page's command trees as SQL on System.Data.SQLite.
+// Stand-in for SQL Server's Entity Framework provider: the product page's commands as SQL on SQLite.
 using System;
 using System.Data.Common;
 using System.Data.Entity.Core.Common;

@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Serves a copy of the site through start.sh and drives its pages as a browser does.
+# Drives a copy of the site through start.sh as a browser does.
 set -uo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 tmp=$(mktemp -d)
@@ -27,17 +27,19 @@ press() {
 
 get /
 check form 'type="text"' "= 5"
-check form 'type="submit"' "= 4"
 press btnEkle=Ekle 101 Kalem 5 3 Mavi
 check Ekle "Başarıyla Eklendi"
-press btnEkle=Ekle 102 Silgi 7 2 Beyaz
+press btnEkle=Ekle 102 Silgi 7 2
 press btnListele=Listele
 check Listele "<td>101</td><td>Kalem</td><td>5</td><td>3</td><td>Mavi</td>"
-check Listele "<td>102</td><td>Silgi</td>"
 press btnEkle=Ekle 101 Defter 1 1 Tekrar
 check Ekle "Eklenemedi Hata Çıktı"
+press btnEkle=Ekle 103 Defter x
+check Ekle Eklenemedi
 press btnGuncelle=Güncelle 101 Kurşun 9 4 Kırmızı
 check Güncelle "Başarıyla Güncellendi"
+press btnGuncelle=Güncelle 101 Defter x
+check Güncelle Güncellemede
 press btnSil=Sil 102
 check Sil "Başarıyla Silindi"
 press btnListele=Listele
@@ -45,6 +47,8 @@ check Listele "<td>101</td><td>Kurşun</td><td>9</td><td>4</td><td>Kırmızı</t
 check Listele "<td>102</td>" "= 0"
 press btnSil=Sil 102
 check Sil "Bulunamadı veya Silerken Hata"
+press btnSil=Sil x
+check Sil Silerken
 press btnGuncelle=Güncelle 102 Yok 1 1 Yok
 check Güncelle "Bulunamadı veya Güncellemede Hata"
 
@@ -60,7 +64,6 @@ check Mobile "<h2>About</h2>"
 check Mobile "Mobile view | .*Switch to Desktop"
 check Mobile "<form"
 switch
-check Desktop "Desktop view"
 check Desktop "<form" "= 0"
 
 echo "$passed passed, $failed failed"

@@ -19,14 +19,14 @@ namespace renvanex
 
         protected void btnEkle_Click(object sender, EventArgs e)
         {
-            urunler_VT urn = new urunler_VT();
-            urn.UrunKodu = int.Parse(tbxUrunKodu.Text);
-            urn.UrunAdi = tbxUrunAdi.Text;
-            urn.BirimFiyat = int.Parse(tbxBirimFiyat.Text);
-            urn.StokMiktari = int.Parse(tbxStokMiktari.Text);
-            urn.UrunAciklama = tbxUrunAciklamasi.Text;
             try
             {
+                urunler_VT urn = new urunler_VT();
+                urn.UrunKodu = int.Parse(tbxUrunKodu.Text);
+                urn.UrunAdi = tbxUrunAdi.Text;
+                urn.BirimFiyat = int.Parse(tbxBirimFiyat.Text);
+                urn.StokMiktari = int.Parse(tbxStokMiktari.Text);
+                urn.UrunAciklama = tbxUrunAciklamasi.Text;
                 baglanti.urunler_VT.Add(urn);
                 baglanti.SaveChanges();
                 lblSonuc.Text = "Kayıt Başarıyla Eklendi ";
@@ -46,9 +46,9 @@ namespace renvanex
         }
         protected void btnSil_Click(object sender, EventArgs e)
         {
-            int urunKodu = int.Parse(tbxUrunKodu.Text);
+            bool gecerli = int.TryParse(tbxUrunKodu.Text, out int urunKodu);
             var silinecek = baglanti.urunler_VT.Where(kayit => kayit.UrunKodu == urunKodu).ToList();
-            if (silinecek.Count == 1)
+            if (gecerli && silinecek.Count == 1)
             {
                 baglanti.urunler_VT.Remove(silinecek[0]);
                 baglanti.SaveChanges();
@@ -62,13 +62,14 @@ namespace renvanex
 
         protected void btnGuncelle_Click(object sender, EventArgs e)
         {
-            int urunKodu = Convert.ToInt32(tbxUrunKodu.Text);
+            bool gecerli = int.TryParse(tbxUrunKodu.Text, out int urunKodu);
             var guncellenecek = baglanti.urunler_VT.Where(kayit => kayit.UrunKodu == urunKodu).ToList();
-            if (guncellenecek.Count == 1)
+            if (gecerli && guncellenecek.Count == 1
+                && int.TryParse(tbxBirimFiyat.Text, out int birimFiyat) && int.TryParse(tbxStokMiktari.Text, out int stokMiktari))
             {
                 guncellenecek[0].UrunAdi = tbxUrunAdi.Text;
-                guncellenecek[0].BirimFiyat = int.Parse(tbxBirimFiyat.Text);
-                guncellenecek[0].StokMiktari = int.Parse(tbxStokMiktari.Text);
+                guncellenecek[0].BirimFiyat = birimFiyat;
+                guncellenecek[0].StokMiktari = stokMiktari;
                 guncellenecek[0].UrunAciklama = tbxUrunAciklamasi.Text;
                 baglanti.SaveChanges();
                 lblSonuc.Text = "Kayıt Başarıyla Güncellendi";
