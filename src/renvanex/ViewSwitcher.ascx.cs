@@ -23,8 +23,8 @@ namespace renvanex
 
             // If the current page has no route then we won't be able to generate
             // a URLs for it, so just quit early
-            RouteBase currentPageRoute = RouteTable.Routes[switchViewRouteName];
-            if (currentPageRoute == null)
+            RouteBase switchViewRoute = RouteTable.Routes[switchViewRouteName];
+            if (switchViewRoute == null)
             {
                 this.Visible = false;
                 return;
