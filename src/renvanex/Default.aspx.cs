@@ -79,7 +79,5 @@ namespace renvanex
                 lblSonuc.Text = "Kayıt Bulunamadı veya Güncellemede Hata Çıktı";
             }
         }
-
-        private object tbxBirimFiyati;
     }
 }
